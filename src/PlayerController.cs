@@ -45,7 +45,9 @@ public class PlayerController : MonoBehaviour
         if(count<0)
         {
             score.text = "Game Over!";
+#if UNITY_EDITOR
             UnityEditor.EditorApplication.isPlaying = false; 
+#endif
         }
         targetTime -= Time.deltaTime;
         if(targetTime<0f)

@@ -7,7 +7,7 @@ namespace UnityEngine
 {
     public enum KeyCode { UpArrow, DownArrow, RightArrow, LeftArrow }
 
-    public struct Quaternion { public float w; public static Quaternion identity => new() { w = 1 }; }
+    public struct Quaternion { public static Quaternion identity; }
 
     public static class Time { public static float deltaTime; }
 
@@ -26,11 +26,8 @@ namespace UnityEngine
     {
         public static readonly List<GameObject> scene = new();
 
-        public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
-        {
+        public static void Instantiate(GameObject original, Vector3 position, Quaternion rotation) =>
             scene.Add(new GameObject { tag = original.tag, transform = { position = position } });
-            return scene[^1];
-        }
     }
 
     public class GameObject : Object
